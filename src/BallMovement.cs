@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class BallMovement : MonoBehaviour
+{
+    public Play play;
+    public Rigidbody2D Body;
+
+    public bool FirstMove;
+    Vector3 OP;//Original Position
+    // Start is called before the first frame update
+    void Start()
+    {
+        OP = gameObject.transform.position;
+        FirstMove = false;
+    }
+
+    void FixedUpdate()
+    {
+        // The kick repeats every physics step while the ball sits exactly at its start, so it
+        // stops once the first force moves it.
+        if (gameObject.transform.position == OP && FirstMove && play.started)
+        {
+            Body.AddForce(transform.right * 500);
+            Body.AddForce(transform.up * 100);
+        }
+
+    }
+}
