@@ -12,12 +12,9 @@ public static class GameScene
     public static void Build()
     {
         Menu = new GameObject("Menu");
-        HowToPlayText = new GameObject("HowToPlayText");
-        GoBack = new GameObject("GoBack");
-        GameOverUI = new GameObject("GameOverUI");
-        HowToPlayText.SetActive(false);
-        GoBack.SetActive(false);
-        GameOverUI.SetActive(false);
+        HowToPlayText = new GameObject("HowToPlayText") { activeSelf = false };
+        GoBack = new GameObject("GoBack") { activeSelf = false };
+        GameOverUI = new GameObject("GameOverUI") { activeSelf = false };
         Ball = new GameObject("Ball");
         LeftPlayer = new GameObject("LeftPlayer") { tag = "Player" };
         RightPlayer = new GameObject("RightPlayer") { tag = "Player" };

@@ -45,8 +45,8 @@ public static class Program
             case "hit": Touch(name, "OnCollisionEnter2D"); break;
             case "enter": Touch(name, "OnTriggerEnter2D"); break;
             case "exit": Touch(name, "OnTriggerExit2D"); break;
-            case "frame" when words.Length == 1 || int.TryParse(name, out _):
-                for (int i = name == null ? 1 : int.Parse(name); i > 0; i--) Frame();
+            case "frame" when int.TryParse(words.Length == 1 ? "1" : name, out var frames):
+                for (; frames > 0; frames--) Frame();
                 break;
             default: Console.WriteLine($"unknown command: {line}"); break;
         }
@@ -67,17 +67,13 @@ public static class Program
     }
 
     // Update on every active object's scripts, then FixedUpdate, then the physics step.
-    public static void Frame()
+    static void Frame()
     {
-        foreach (var o in SceneManager.objects) if (o.activeSelf) o.SendMessage("Update");
-        foreach (var o in SceneManager.objects) if (o.activeSelf) o.SendMessage("FixedUpdate");
+        foreach (var message in new[] { "Update", "FixedUpdate" })
+            foreach (var o in SceneManager.objects) if (o.activeSelf) o.SendMessage(message);
         foreach (var o in SceneManager.objects)
-        {
-            var body = o.GetComponent<Rigidbody2D>();
-            var p = o.transform.position;
-            if (o.activeSelf && body != null)
-                o.transform.position = new Vector3(p.x + body.velocity.x * Time.deltaTime, p.y + body.velocity.y * Time.deltaTime, 0);
-        }
+            if (o.activeSelf && o.GetComponent<Rigidbody2D>() is Rigidbody2D body)
+                body.MovePosition(new Vector2(o.transform.position.x + body.velocity.x * Time.deltaTime, o.transform.position.y + body.velocity.y * Time.deltaTime));
         Input.keysDown.Clear();
     }
 
