@@ -19,7 +19,7 @@ public class GameManager : MonoBehaviour
     }
     public void GameStartedAgain()
     {
-      play.started = true;
+      play.started = play.ballmovement.FirstMove;
       GameOverUI.SetActive(false);
     }
 }

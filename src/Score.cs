@@ -29,7 +29,7 @@ public class Score : MonoBehaviour
             // The shared material is changed on every hit, so every collider using it bounces
             // fully.
             bouncing.bounciness = 1f;
-            Body.AddForce(transform.right * 50);
+            Body.AddForce(transform.right * (collision.gameObject.transform.position.x > transform.position.x ? -50 : 50));
         }
 
         if (collision.gameObject.tag == "UpFence")

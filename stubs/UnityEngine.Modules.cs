@@ -1,5 +1,4 @@
-// The stand-in's parts of Unity's UI and SceneManagement modules (see UnityEngine.cs): only what
-// src/ calls and what host/ needs.
+// The stand-in's parts of Unity's UI and SceneManagement modules, as in UnityEngine.cs.
 using System;
 using System.Collections.Generic;
 

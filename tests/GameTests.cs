@@ -72,7 +72,7 @@ public class GameTests
         Run("hit GameManager");
         Assert.Equal((0.5f, 0f), (score.bouncing.bounciness, score.Body.velocity.x));
         Run("hit RightPlayer");
-        Assert.Equal((1f, 1f), (score.bouncing.bounciness, score.Body.velocity.x));
+        Assert.Equal((1f, -1f), (score.bouncing.bounciness, score.Body.velocity.x));
         Run("hit UpFence");
         Assert.Equal(-1, score.Body.velocity.y);
         Run("hit DownFence");
