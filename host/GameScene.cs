@@ -1,5 +1,4 @@
-// Builds in code the scene that Unity's editor would hold: its objects, their tags, and each
-// script's public fields as the inspector would set them.
+// Builds in code the scene that Unity's editor would hold: objects, tags and script fields.
 using UnityEngine;
 using UnityEngine.UI;
 

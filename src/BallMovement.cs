@@ -6,11 +6,11 @@ public class BallMovement : MonoBehaviour
     public Rigidbody2D Body;
 
     public bool FirstMove;
-    Vector3 OP;//Original Position
+    Vector3 startPosition;
     // Start is called before the first frame update
     void Start()
     {
-        OP = gameObject.transform.position;
+        startPosition = gameObject.transform.position;
         FirstMove = false;
     }
 
@@ -18,7 +18,7 @@ public class BallMovement : MonoBehaviour
     {
         // The kick repeats every physics step while the ball sits exactly at its start, so it
         // stops once the first force moves it.
-        if (gameObject.transform.position == OP && FirstMove && play.started)
+        if (gameObject.transform.position == startPosition && FirstMove && play.started)
         {
             Body.AddForce(transform.right * 500);
             Body.AddForce(transform.up * 100);

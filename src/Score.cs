@@ -14,12 +14,12 @@ public class Score : MonoBehaviour
 
     public int counter1, counter2;
 
-    Vector3 OP;//Original Position
+    Vector3 startPosition;
 
     // Start is called before the first frame update
     void Start()
     {
-        OP = gameObject.transform.position;
+        startPosition = gameObject.transform.position;
     }
 
     private void OnCollisionEnter2D (Collision2D collision)
@@ -52,9 +52,8 @@ public class Score : MonoBehaviour
           LeftText.text = counter1.ToString();
           Body.velocity = Vector2.zero;
           Body.angularVelocity = 0;
-          // Returning the ball exactly to OP lets BallMovement detect the start position and kick
-          // it again.
-          gameObject.transform.position = OP;
+          // Returning the ball exactly to startPosition lets BallMovement detect it and kick it again.
+          gameObject.transform.position = startPosition;
 
         }
 
@@ -65,7 +64,7 @@ public class Score : MonoBehaviour
           RightText.text = counter2.ToString();
           Body.velocity = Vector2.zero;
           Body.angularVelocity = 0;
-          gameObject.transform.position = OP;
+          gameObject.transform.position = startPosition;
 
         }
 
